@@ -17,23 +17,23 @@ namespace LCD.Types
     {
       if (language == LanguageIdentifier.Spanish)
       {
-        _errorsList.Add(2, "LA TARJETA NO ES");      // InValid
-        _errorsList.Add(3, "TARJETA BLOQUEADA"); // Locked
-        _errorsList.Add(4, "EN USO");            // In use
-        _errorsList.Add(1, "ERROR DE LECTURA");   // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.READ_ERROR
-        _errorsList.Add(6, "RETIRE LA TARJETA"); // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.RETIRE_CARD
-        _errorsList.Add(7, "LA SESIÓN TERMINARÁ"); // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.STILL_PLAYING
-        _errorsList.Add(8, "IMPORTE NO VÁLIDO");    // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.INVALID_AMOUNT
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.INVALID_CARD, "LA TARJETA NO ES");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.LOCKED_CARD, "TARJETA BLOQUEADA");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.CARD_IN_USE, "EN USO");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.READ_ERROR, "ERROR DE LECTURA");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.RETIRE_CARD, "RETIRE LA TARJETA");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.STILL_PLAYING, "LA SESIÓN TERMINARÁ");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.INVALID_AMOUNT, "IMPORTE NO VÁLIDO");
       }
       else
       {
-        _errorsList.Add(2, "INVALID CARD");        // InValid
-        _errorsList.Add(3, "CARD LOCKED");         // Locked
-        _errorsList.Add(4, "IN USE");              // In use
-        _errorsList.Add(1, "READ ERROR");   // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.READ_ERROR
-        _errorsList.Add(6, "REMOVE THE CARD"); // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.RETIRE_CARD
-        _errorsList.Add(7, "THE SESSION WILL END"); // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.STILL_PLAYING
-        _errorsList.Add(8, "INVALID AMOUNT"); // LCDTypesErrors.TYPE_LCD_MESSAGE_ERROR.INVALID_AMOUNT
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.INVALID_CARD, "INVALID CARD");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.LOCKED_CARD, "CARD LOCKED");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.CARD_IN_USE, "IN USE");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.READ_ERROR, "READ ERROR");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.RETIRE_CARD, "REMOVE THE CARD");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.STILL_PLAYING, "THE SESSION WILL END");
+        _errorsList.Add((int)TYPE_LCD_MESSAGE_ERROR.INVALID_AMOUNT, "INVALID AMOUNT");
       }
     }
     public static int GetErrorCode(string msg)
