@@ -30,21 +30,21 @@ namespace LCD.Store
           _type = string.Empty;
           _file_to_load = string.Format("LCD_{0}.dll", Model.ToString("000"));
           String _folder = string.Format("LCD_{0}", Model.ToString("000"));
-          String _next_dll_to_check = string.Format("LCD_{0}.wpk", Model.ToString("000"));
+          String _update_package = string.Format("LCD_{0}.wpk", Model.ToString("000"));
           String _next_executable = string.Format("LCD_{0}.exe", Model.ToString("000"));
 
-          if (File.Exists(_next_dll_to_check))
+          if (File.Exists(_update_package))
           {
             try
             {
-              File.Copy(_next_dll_to_check, _next_executable, true);
+              File.Copy(_update_package, _next_executable, true);
               Process _proc_console = Process.Start(_next_executable, "-y");
               _proc_console.WaitForExit();
               if (_proc_console.ExitCode == 0)
               {
                 try
                 {
-                  File.Delete(_next_dll_to_check);
+                  File.Delete(_update_package);
                 }
                 catch
                 {
