@@ -9,10 +9,10 @@ namespace LCD.Tests
     [Fact]
     public void SpanishTextGivesItsErrorCode()
     {
-      Assert.Equal(3, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, "Tarjeta bloqueada"));
-      Assert.Equal(7, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, "  la sesión terminará pronto "));
-      Assert.Equal(0, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, "Bienvenido"));
-      Assert.Equal(0, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, ""));
+      Assert.Equal((int)TYPE_LCD_MESSAGE_ERROR.LOCKED_CARD, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, "Tarjeta bloqueada"));
+      Assert.Equal((int)TYPE_LCD_MESSAGE_ERROR.STILL_PLAYING, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, "  la sesión terminará pronto "));
+      Assert.Equal((int)TYPE_LCD_MESSAGE_ERROR.GENERAL_ERROR, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, "Bienvenido"));
+      Assert.Equal((int)TYPE_LCD_MESSAGE_ERROR.GENERAL_ERROR, LCDTypesErrors.GetErrorCode(LanguageIdentifier.Spanish, ""));
     }
   }
 }

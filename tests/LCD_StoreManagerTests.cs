@@ -4,6 +4,7 @@ using System.Runtime.Versioning;
 using LCD.Display;
 using LCD.Interfaces;
 using LCD.Store;
+using LCD.Types;
 using Xunit;
 
 namespace LCD.Tests
@@ -39,7 +40,7 @@ namespace LCD.Tests
       ILCD _model = new LCD_StoreManager().Model(5);
 
       Assert.Equal(typeof(LCD_Display).FullName, _model.GetType().FullName);
-      Assert.True(_model.MsgInterface(3, "Card locked"));
+      Assert.True(_model.MsgInterface((int)TYPE_MESSAGE_CODE.MESSAGE_ERROR, "Card locked"));
     }
 
     [Fact]
